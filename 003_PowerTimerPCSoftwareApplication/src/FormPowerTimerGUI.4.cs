@@ -1,5 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
+using System.IO.Ports;
+using System.Net;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace PowerTimerPCSoftwareApplication
@@ -7,21 +13,352 @@ namespace PowerTimerPCSoftwareApplication
     public partial class FormPowerTimerGUI : Form
     {
         #region constants
+        /* serial protocol commands of the Power Timer device, each command ends with charSendCmdEnd */
+        private readonly char[] charSendCmdRequest = { 'R', 'E', 'Q', '\r' };
+        private readonly char[] charSendCmdReset = { 'R', 'S', 'T', '\r' };
+        private readonly char[] charSendCmdTime = { 'T', 'I', 'M' };
+        private readonly char[] charSendCmdData = { 'S', 'N', 'D' };
+        private const char charSendCmdEnd = '\r';
 
+        /* reply sizes: 9 frames of 36 bytes after a request, the 8 program frames after sending data */
+        private const int intRequestReplyLength = 324;
+        private const int intSendReplyLength = 288;
+
+        /* the grid holds 7 days x 24 hours */
+        private const int intNrOfTimetableBytes = 168;
         #endregion
 
         #region global variables
+        /* DeviceConfiguration.ini */
+        private string striniFilePath;
+        private string[] strTotaliniPaths;
+        private string strCurrentPCAppVersionResult;
+        private string strPCAppVersionNumber;
+        private string[] strarrayErrorCodes = new string[10];
+        private int intErrorCount;
 
+        /* device data */
+        private byte[] byteStatusArray = new byte[254];
+        private byte[] byteReceiveBuffer = new byte[400];
+        private byte[] Error_report = new byte[2000];
+        private byte[] Version = new byte[100];
+        private string strVersionNumber = "";
+        private string strHour, strMinute, strSeconds, strDay, strDate, strMonth, strYear, strDayNr;
+        private string strTempHour, strTempMinute, strTempSeconds, strTempDay, strTempDate, strTempMonth, strTempYear;
+        private byte byteProgramStatus;
+        private byte byteProgramMode;
+        private string strCurrentSetting;
+        private string strMode;
+        private string strDeviceErrorMessage = "";
+        private string strExceptionMessage = "";
+        private string strLatestBootloadVersion;
+        private int FORM1_CREATE_FLAG = 0;
+
+        /* PC application update */
+        private long lFTPAppUpdateFileSize;
+        private string strFTPAppUpdateFilePath;
+
+        private readonly string[] strDayArray = { "Sunday", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday" };
+        private readonly string[] strMonthArray = { "January", "February", "March", "April", "May", "June", "July", "August", "September", "October", "November", "December" };
+
+        /* program setting messages 1 to 6 */
+        private readonly string strProgram1 = "Program setting 1 is active on the device.";
+        private readonly string strProgram2 = "Program setting 2 is active on the device.";
+        private readonly string strProgram3 = "Program setting 3 is active on the device.";
+        private readonly string strProgram4 = "Program setting 4 is active on the device.";
+        private readonly string strProgram5 = "Program setting 5 is active on the device.";
+        private readonly string strProgram6 = "Program setting 6 is active on the device.";
+
+        /* worker threads started by ChooseThreads() */
+        private Thread ConnectDeviceCOMPortThread;
+        private Thread SendPowerTimerDataThread;
+        private Thread BootloadFirmwareVersionCheckThread;
+        private Thread FTP_PCApplicationUpdateThread;
+        private Thread MonitorFTPDownloadThread;
         #endregion
 
         #region process control
+        /// <summary>
+        /// Thread 1. Sends the request command on every serial port until one returns a verified
+        /// reply, then hands the sorted data to the UI thread. No device on any port sets
+        /// strDeviceErrorMessage to "Failed".
+        /// </summary>
+        private void ConnectDeviceCOMPort()
+        {
+            string[] strPortNames = SerialPort.GetPortNames();
+            int intError = 0;
+
+            for (int intCountCOMPort = 0; intCountCOMPort < strPortNames.Length; intCountCOMPort++)
+            {
+                DeviceConnectProgressHandler(intCountCOMPort + 1, strPortNames.Length, "SEARCHING FOR THE DEVICE ON " + strPortNames[intCountCOMPort]);
+                try
+                {
+                    serialPortPowerTimer.PortName = strPortNames[intCountCOMPort];
+                    serialPortPowerTimer.Open();
+                    serialPortPowerTimer.Write(charSendCmdRequest, 0, charSendCmdRequest.Length);
+                    ReceivePowerTimerData(intRequestReplyLength);
+
+                    if (VerifyPowerTimerPacket() == "Passed")
+                    {
+                        intError = SortPowerTimerReceivedData();
+                        ConnectDeviceCOMPortHandler(strPortNames[intCountCOMPort], byteReceiveBuffer, false, intError);
+                        return;
+                    }
+                }
+                catch (Exception)
+                {
+                    /* no Power Timer device on this port: try the next one */
+                }
+
+                if (serialPortPowerTimer.IsOpen)
+                {
+                    serialPortPowerTimer.Close();
+                }
+            }
+            strDeviceErrorMessage = "Failed";
+            ConnectDeviceCOMPortHandler("", byteReceiveBuffer, true, intError);
+        }
+
+        /// <summary>
+        /// Thread 2. Sends the first 168 entries of byteStatusArray and verifies the program frames
+        /// that the device returns.
+        /// </summary>
+        private void SendPowerTimerData()
+        {
+            byte[] byteSendPacket = new byte[charSendCmdData.Length + intNrOfTimetableBytes + 1];
+
+            strDeviceErrorMessage = "";
+            try
+            {
+                if (!serialPortPowerTimer.IsOpen)
+                {
+                    serialPortPowerTimer.Open();
+                }
+                Encoding.ASCII.GetBytes(charSendCmdData, 0, charSendCmdData.Length, byteSendPacket, 0);
+                Array.Copy(byteStatusArray, 0, byteSendPacket, charSendCmdData.Length, intNrOfTimetableBytes);
+                byteSendPacket[byteSendPacket.Length - 1] = (byte)charSendCmdEnd;
+                serialPortPowerTimer.Write(byteSendPacket, 0, byteSendPacket.Length);
+                ReceivePowerTimerData(intSendReplyLength);
+
+                if (VerifyPowerTimerPacket() != "Passed")
+                {
+                    strDeviceErrorMessage = "Failed";
+                    strExceptionMessage = "The device did not confirm the timetable configuration data.";
+                }
+            }
+            catch (Exception ex)
+            {
+                strDeviceErrorMessage = "Failed";
+                strExceptionMessage = ex.Message;
+            }
+            SendPowerTimerDataHandler();
+        }
+
+        /// <summary>
+        /// Clears byteReceiveBuffer and reads the device reply into it until intNrOfBytesToRead
+        /// bytes are there. The read timeout of the port raises TimeoutException.
+        /// </summary>
+        private void ReceivePowerTimerData(int intNrOfBytesToRead)
+        {
+            int intNrOfBytesRead = 0;
+
+            Array.Clear(byteReceiveBuffer, 0, byteReceiveBuffer.Length);
+            while (intNrOfBytesRead < intNrOfBytesToRead)
+            {
+                intNrOfBytesRead += serialPortPowerTimer.Read(byteReceiveBuffer, intNrOfBytesRead, intNrOfBytesToRead - intNrOfBytesRead);
+            }
+        }
+
+        /// <summary>
+        /// Thread 3. Compares the device firmware with the firmware version of this release.
+        /// </summary>
+        private void BootloadFirmwareVersionCheck()
+        {
+            strLatestBootloadVersion = strTotaliniPaths[3];
+
+            if (strLatestBootloadVersion != strVersionNumber.Trim())
+            {
+                BootloadFirmwareVersionCheckHandler("New firmware updates are vailable. Would you like to update the device firmware (Recommended)?");
+            }
+            else
+            {
+                BootloadFirmwareVersionCheckHandler("The device firmware is up to date.");
+            }
+        }
+
+        /// <summary>
+        /// Thread 4. Reads the latest PC application version from the FTP update folder. A newer
+        /// version is downloaded (thread 5 shows the progress) and installed, and the form closes.
+        /// Otherwise the firmware check (thread 3) follows.
+        /// </summary>
+        private void FTP_PCApplicationUpdate()
+        {
+            string strFTPAddress = strTotaliniPaths[0];
+            string strLatestPCAppVersion;
+            FtpWebRequest ftpRequest;
+
+            if (!NetworkStatus.IsAvailable || string.IsNullOrEmpty(strFTPAddress))
+            {
+                ChooseThreads(3);
+                return;
+            }
+            try
+            {
+                ftpRequest = (FtpWebRequest)WebRequest.Create(strFTPAddress + "PCAppVersion.txt");
+                ftpRequest.Method = WebRequestMethods.Ftp.DownloadFile;
+                using (StreamReader ftpReader = new StreamReader(ftpRequest.GetResponse().GetResponseStream()))
+                {
+                    strLatestPCAppVersion = ftpReader.ReadToEnd().Trim();
+                }
+                if (strLatestPCAppVersion == strCurrentPCAppVersionResult)
+                {
+                    ChooseThreads(3);
+                    return;
+                }
+
+                ftpRequest = (FtpWebRequest)WebRequest.Create(strFTPAddress + "PowerTimerSetup.msi");
+                ftpRequest.Method = WebRequestMethods.Ftp.GetFileSize;
+                using (WebResponse ftpResponse = ftpRequest.GetResponse())
+                {
+                    lFTPAppUpdateFileSize = ftpResponse.ContentLength;
+                }
+
+                strFTPAppUpdateFilePath = Path.Combine(Path.GetTempPath(), "PowerTimerSetup.msi");
+                ftpRequest = (FtpWebRequest)WebRequest.Create(strFTPAddress + "PowerTimerSetup.msi");
+                ftpRequest.Method = WebRequestMethods.Ftp.DownloadFile;
+                using (Stream ftpStream = ftpRequest.GetResponse().GetResponseStream())
+                using (FileStream fileStream = new FileStream(strFTPAppUpdateFilePath, FileMode.Create))
+                {
+                    ChooseThreads(5);
+                    ftpStream.CopyTo(fileStream);
+                }
+                MonitorFTPDownloadThread.Join();
+
+                Process.Start("MsiExec.exe", "/i \"" + strFTPAppUpdateFilePath + "\" /qb");
+                FTP_PCApplicationUpdateHandler();
+            }
+            catch (WebException)
+            {
+                ChooseThreads(3);
+            }
+        }
+
+        /// <summary>
+        /// Thread 5. Reports the size of the downloading update file until it is complete.
+        /// </summary>
+        private void MonitorFTPDownload()
+        {
+            long lFTPAppUpdateFileMonitorSize;
+
+            do
+            {
+                Thread.Sleep(100);
+                lFTPAppUpdateFileMonitorSize = new FileInfo(strFTPAppUpdateFilePath).Length;
+                MonitorFTPDownloadHandler(lFTPAppUpdateFileMonitorSize);
+            }
+            while (lFTPAppUpdateFileMonitorSize < lFTPAppUpdateFileSize && FTP_PCApplicationUpdateThread.IsAlive);
+        }
 
         #region class constructors
-
+        public FormPowerTimerGUI()
+        {
+            InitializeComponent();
+        }
         #endregion
 
         #region event handlers 
+        /// <summary>
+        /// Widens the form so that the quick select list right of the grid shows.
+        /// </summary>
+        private void btnQuickSelect_Click(object sender, EventArgs e)
+        {
+            this.Width = 1010;
+        }
 
+        /// <summary>
+        /// Sends the chosen time to the device and shows it. The port is opened on demand as in
+        /// btnReset_Click, and a failed write closes the form.
+        /// </summary>
+        private void btnSetTime_Click(object sender, EventArgs e)
+        {
+            strHour = Convert.ToInt16(comboBoxHour.Text).ToString("00");
+            strMinute = Convert.ToInt16(comboBoxMinute.Text).ToString("00");
+            strSeconds = "00";
+            strDayNr = comboBoxDay.Text;
+            strDay = (Array.IndexOf(strDayArray, strDayNr) + 1).ToString("00");
+            strDate = Convert.ToInt16(comboBoxDate.Text).ToString("00");
+            strMonth = (Array.IndexOf(strMonthArray, comboBoxMonth.Text) + 1).ToString("00");
+            strYear = comboBoxYear.Text;
+
+            strDeviceErrorMessage = "";
+            try
+            {
+                if (!serialPortPowerTimer.IsOpen)
+                {
+                    serialPortPowerTimer.Open();
+                }
+                serialPortPowerTimer.Write(new string(charSendCmdTime) + strHour + strMinute + strSeconds + strDay + strDate + strMonth + strYear + charSendCmdEnd);
+            }
+            catch (IOException)
+            {
+                strDeviceErrorMessage = "Failed";
+            }
+
+            lblTimeResult.Text = strHour + ":" + strMinute + ":" + strSeconds;
+            lblDateResult.Text = strYear + "/" + strMonth + "/" + strDate;
+            lblDayResult.Text = strDayNr;
+            gbAdjustTime.Visible = false;
+
+            if (strDeviceErrorMessage == "Failed")
+            {
+                Close();
+            }
+        }
+
+        /// <summary>
+        /// Puts back the time values saved by btnAdjustTime_Click and hides the panel.
+        /// </summary>
+        private void btnCancelTime_Click(object sender, EventArgs e)
+        {
+            strHour = strTempHour;
+            strMinute = strTempMinute;
+            strSeconds = strTempSeconds;
+            strDay = strTempDay;
+            strDate = strTempDate;
+            strMonth = strTempMonth;
+            strYear = strTempYear;
+            gbAdjustTime.Visible = false;
+        }
+
+        /// <summary>
+        /// Shows the current network availability in the status bar, on the UI thread.
+        /// </summary>
+        private void ReportAvailability()
+        {
+            if (NetworkStatus.IsAvailable)
+            {
+                NetworkAvailabilityHandler(100, "NETWORK AVAILABLE");
+            }
+            else
+            {
+                NetworkAvailabilityHandler(0, "NETWORK NOT AVAILABLE");
+            }
+        }
+
+        private void DoAvailabilityChanged(object sender, EventArgs e)
+        {
+            ReportAvailability();
+        }
+
+        // Network Availability Handler
+        protected void NetworkAvailabilityHandler(int intProgressValue, string strNetworkAvailable)
+        {
+            NAHandler NetworkAvailabilityDelegate = new NAHandler(NAvailibilityHandler);
+            object[] Parms = new object[] { intProgressValue, strNetworkAvailable };
+            BeginInvoke(NetworkAvailabilityDelegate, Parms);
+        }
+
+        public delegate void NAHandler(int intProgressValue, string strNetworkAvailable);
         #endregion
 
         #region engine drop-down

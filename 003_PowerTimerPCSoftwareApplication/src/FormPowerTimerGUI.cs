@@ -57,7 +57,7 @@ namespace PowerTimerPCSoftwareApplication
                // The cast requires every column of the grid to be a button column. Any other
                // column type throws InvalidCastException here.
                SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
-               SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+               SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                // BackColor is the colour that CellContentClick later reads to decide the toggle,
                // so every slot must start at exactly Color.Red.
                ConfigurationDataGridView[Column, Row].Style.BackColor = Color.Red;
@@ -77,7 +77,7 @@ namespace PowerTimerPCSoftwareApplication
            {
                DataGridViewButtonCell SetButtonColor = new DataGridViewButtonCell();
                SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
-               SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+               SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                ConfigurationDataGridView[Column, Row].Style.BackColor = Color.Red;
                ConfigurationDataGridView[Column, Row].Style.SelectionBackColor = Color.Red;
                ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -91,7 +91,7 @@ namespace PowerTimerPCSoftwareApplication
            {
                DataGridViewButtonCell SetButtonColor = new DataGridViewButtonCell();
                SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
-               SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+               SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                ConfigurationDataGridView[Column, Row].Style.BackColor = Color.Red;
                ConfigurationDataGridView[Column, Row].Style.SelectionBackColor = Color.Red;
                ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -105,7 +105,7 @@ namespace PowerTimerPCSoftwareApplication
            {
                DataGridViewButtonCell SetButtonColor = new DataGridViewButtonCell();
                SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
-               SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+               SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                ConfigurationDataGridView[Column, Row].Style.BackColor = Color.Red;
                ConfigurationDataGridView[Column, Row].Style.SelectionBackColor = Color.Red;
                ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -119,7 +119,7 @@ namespace PowerTimerPCSoftwareApplication
            {
                DataGridViewButtonCell SetButtonColor = new DataGridViewButtonCell();
                SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
-               SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+               SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                ConfigurationDataGridView[Column, Row].Style.BackColor = Color.Red;
                ConfigurationDataGridView[Column, Row].Style.SelectionBackColor = Color.Red;
                ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -133,7 +133,7 @@ namespace PowerTimerPCSoftwareApplication
            {
                DataGridViewButtonCell SetButtonColor = new DataGridViewButtonCell();
                SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
-               SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+               SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                ConfigurationDataGridView[Column, Row].Style.BackColor = Color.Red;
                ConfigurationDataGridView[Column, Row].Style.SelectionBackColor = Color.Red;
                ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -147,7 +147,7 @@ namespace PowerTimerPCSoftwareApplication
            {
                DataGridViewButtonCell SetButtonColor = new DataGridViewButtonCell();
                SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
-               SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Popup; ;
+               SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat; ;
                ConfigurationDataGridView[Column, Row].Style.BackColor = Color.Red;
                ConfigurationDataGridView[Column, Row].Style.SelectionBackColor = Color.Red;
                ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -273,7 +273,7 @@ namespace PowerTimerPCSoftwareApplication
             // the else branch and becomes red.
             if ((ObtainButtonColor.Style.BackColor) == Color.Red)
             {
-                ObtainButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+                ObtainButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                 // The colour is written both through the cell object and through the grid indexer.
                 // Both address the same cell, so the next click reads green here.
                 ObtainButtonColor.Style.BackColor = Color.Green;
@@ -284,7 +284,7 @@ namespace PowerTimerPCSoftwareApplication
             }
             else
             {
-                ObtainButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+                ObtainButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                 ObtainButtonColor.Style.BackColor = Color.Red;
                 // Setting the back colour to red again restores the value the red check above
                 // tests for, so the slot toggles on the next click.

@@ -425,7 +425,7 @@ namespace PowerTimerPCSoftwareApplication
 
                 if (byteStatusArray[j] == 1) // ON
                 {
-                    cell.FlatStyle = FlatStyle.Popup;
+                    cell.FlatStyle = FlatStyle.Flat;
                     cell.Style.BackColor = Color.Green;
                     ConfigurationDataGridView[columnCount, rowCount].Style.BackColor = Color.Green;
                     // The selection colour is set only for ON cells, so a selected OFF cell uses
@@ -434,7 +434,7 @@ namespace PowerTimerPCSoftwareApplication
                 }
                 else // OFF
                 {
-                    cell.FlatStyle = FlatStyle.Popup;
+                    cell.FlatStyle = FlatStyle.Flat;
                     cell.Style.BackColor = Color.Red;
                     ConfigurationDataGridView[columnCount, rowCount].Style.BackColor = Color.Red;
                 }
@@ -453,14 +453,14 @@ namespace PowerTimerPCSoftwareApplication
 
                 if (byteStatusArray[j] == 1) // ON
                 {
-                    cell.FlatStyle = FlatStyle.Popup;
+                    cell.FlatStyle = FlatStyle.Flat;
                     cell.Style.BackColor = Color.Green;
                     ConfigurationDataGridView[columnCount, rowCount].Style.BackColor = Color.Green;
                     ConfigurationDataGridView[columnCount, rowCount].Style.SelectionBackColor = Color.Green;
                 }
                 else // OFF
                 {
-                    cell.FlatStyle = FlatStyle.Popup;
+                    cell.FlatStyle = FlatStyle.Flat;
                     cell.Style.BackColor = Color.Red;
                     ConfigurationDataGridView[columnCount, rowCount].Style.BackColor = Color.Red;
                 }
@@ -479,14 +479,14 @@ namespace PowerTimerPCSoftwareApplication
 
                 if (byteStatusArray[j] == 1) // ON
                 {
-                    cell.FlatStyle = FlatStyle.Popup;
+                    cell.FlatStyle = FlatStyle.Flat;
                     cell.Style.BackColor = Color.Green;
                     ConfigurationDataGridView[columnCount, rowCount].Style.BackColor = Color.Green;
                     ConfigurationDataGridView[columnCount, rowCount].Style.SelectionBackColor = Color.Green;
                 }
                 else // OFF
                 {
-                    cell.FlatStyle = FlatStyle.Popup;
+                    cell.FlatStyle = FlatStyle.Flat;
                     cell.Style.BackColor = Color.Red;
                     ConfigurationDataGridView[columnCount, rowCount].Style.BackColor = Color.Red;
                 }
@@ -505,14 +505,14 @@ namespace PowerTimerPCSoftwareApplication
 
                 if (byteStatusArray[j] == 1) // ON
                 {
-                    cell.FlatStyle = FlatStyle.Popup;
+                    cell.FlatStyle = FlatStyle.Flat;
                     cell.Style.BackColor = Color.Green;
                     ConfigurationDataGridView[columnCount, rowCount].Style.BackColor = Color.Green;
                     ConfigurationDataGridView[columnCount, rowCount].Style.SelectionBackColor = Color.Green;
                 }
                 else // OFF
                 {
-                    cell.FlatStyle = FlatStyle.Popup;
+                    cell.FlatStyle = FlatStyle.Flat;
                     cell.Style.BackColor = Color.Red;
                     ConfigurationDataGridView[columnCount, rowCount].Style.BackColor = Color.Red;
                 }
@@ -531,14 +531,14 @@ namespace PowerTimerPCSoftwareApplication
 
                 if (byteStatusArray[j] == 1) // ON
                 {
-                    cell.FlatStyle = FlatStyle.Popup;
+                    cell.FlatStyle = FlatStyle.Flat;
                     cell.Style.BackColor = Color.Green;
                     ConfigurationDataGridView[columnCount, rowCount].Style.BackColor = Color.Green;
                     ConfigurationDataGridView[columnCount, rowCount].Style.SelectionBackColor = Color.Green;
                 }
                 else // OFF
                 {
-                    cell.FlatStyle = FlatStyle.Popup;
+                    cell.FlatStyle = FlatStyle.Flat;
                     cell.Style.BackColor = Color.Red;
                     ConfigurationDataGridView[columnCount, rowCount].Style.BackColor = Color.Red;
                 }
@@ -557,14 +557,14 @@ namespace PowerTimerPCSoftwareApplication
 
                 if (byteStatusArray[j] == 1) // ON
                 {
-                    cell.FlatStyle = FlatStyle.Popup;
+                    cell.FlatStyle = FlatStyle.Flat;
                     cell.Style.BackColor = Color.Green;
                     ConfigurationDataGridView[columnCount, rowCount].Style.BackColor = Color.Green;
                     ConfigurationDataGridView[columnCount, rowCount].Style.SelectionBackColor = Color.Green;
                 }
                 else // OFF
                 {
-                    cell.FlatStyle = FlatStyle.Popup;
+                    cell.FlatStyle = FlatStyle.Flat;
                     cell.Style.BackColor = Color.Red;
                     ConfigurationDataGridView[columnCount, rowCount].Style.BackColor = Color.Red;
                 }
@@ -583,14 +583,14 @@ namespace PowerTimerPCSoftwareApplication
 
                 if (byteStatusArray[j] == 1) // ON
                 {
-                    cell.FlatStyle = FlatStyle.Popup;
+                    cell.FlatStyle = FlatStyle.Flat;
                     cell.Style.BackColor = Color.Green;
                     ConfigurationDataGridView[columnCount, rowCount].Style.BackColor = Color.Green;
                     ConfigurationDataGridView[columnCount, rowCount].Style.SelectionBackColor = Color.Green;
                 }
                 else // OFF
                 {
-                    cell.FlatStyle = FlatStyle.Popup;
+                    cell.FlatStyle = FlatStyle.Flat;
                     cell.Style.BackColor = Color.Red;
                     ConfigurationDataGridView[columnCount, rowCount].Style.BackColor = Color.Red;
                 }
