@@ -3,6 +3,7 @@
 #   ./start.sh uninstall    UninstallPowerTimer.exe, with the MsiExec.exe stand-in on PATH
 #   ./start.sh driver       ConsoleAppInstallDriverPackage.exe, with the DPInst.exe stand-in
 #                           put in /Power Timer/DeviceUSBDrivers/Driver64 and Driver32
+#   ./start.sh test         builds everything and runs all the tests
 #   ./start.sh app [--firmware V] [--mode N] [--setting N] [--pc-version V]
 #                           PowerTimerPCSoftwareApplication.exe with the device on /dev/ttyUSB0
 #                           (socat, the serial driver shim and the device stand-in), the FTP
@@ -13,7 +14,7 @@ set -u
 root=$(cd "$(dirname "$0")" && pwd)
 exe() { echo "$root/$1/bin/Debug/net48/$2.exe"; }
 [ -f "$(exe 003_PowerTimerPCSoftwareApplication PowerTimerPCSoftwareApplication)" ] || dotnet build "$root/PowerTimer.sln" -nologo -v q || exit 1
-export PATH="$root/stubs:$PATH"
+export PATH="$root/stubs:$PATH:/usr/sbin"
 export MONO_IOMAP=all
 
 case "${1:-}" in
@@ -67,8 +68,16 @@ app)
         xvfb-run -a sh -c 'openbox & LD_PRELOAD="$0" mono PowerTimerPCSoftwareApplication.exe' "$run/libptyshim.so"
     fi
     ;;
+test)
+    # builds everything and runs all the tests; the form tests open the device's pseudo-terminal
+    # through the serial driver shim and answer dialogs under a window manager
+    run=$(mktemp -d /tmp/powertimer.XXXXXX)
+    trap 'rm -rf "$run"' EXIT
+    gcc -shared -fPIC -o "$run/libptyshim.so" "$root/stubs/ptyshim.c" -ldl || exit 1
+    xvfb-run -a sh -c 'openbox & LD_PRELOAD="$0" dotnet test "$1"' "$run/libptyshim.so" "$root/PowerTimer.sln"
+    ;;
 *)
-    echo "usage: $0 uninstall | driver | app [--firmware V] [--mode N] [--setting N] [--pc-version V]" >&2
+    echo "usage: $0 uninstall | driver | test | app [--firmware V] [--mode N] [--setting N] [--pc-version V]" >&2
     exit 2
     ;;
 esac
