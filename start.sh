@@ -74,7 +74,7 @@ test)
     run=$(mktemp -d /tmp/powertimer.XXXXXX)
     trap 'rm -rf "$run"' EXIT
     gcc -shared -fPIC -o "$run/libptyshim.so" "$root/stubs/ptyshim.c" -ldl || exit 1
-    xvfb-run -a sh -c 'openbox & LD_PRELOAD="$0" dotnet test "$1"' "$run/libptyshim.so" "$root/PowerTimer.sln"
+    xvfb-run -a sh -c 'openbox & LD_PRELOAD="$0" dotnet test "$1" --blame-hang-timeout 5m --blame-hang-dump-type none' "$run/libptyshim.so" "$root/PowerTimer.sln"
     ;;
 *)
     echo "usage: $0 uninstall | driver | test | app [--firmware V] [--mode N] [--setting N] [--pc-version V]" >&2
