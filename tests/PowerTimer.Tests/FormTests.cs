@@ -17,19 +17,14 @@ namespace PowerTimer.Tests
     /// </summary>
     public class FormTests
     {
-        static T Control<T>(FormPowerTimerGUI form, string strName)
-        {
-            return Get<T>(form, strName);
-        }
-
         static DataGridView Grid(FormPowerTimerGUI form)
         {
-            return Control<DataGridView>(form, "ConfigurationDataGridView");
+            return Get<DataGridView>(form, "ConfigurationDataGridView");
         }
 
         static string Status(FormPowerTimerGUI form)
         {
-            return Control<ToolStripStatusLabel>(form, "toolStripLabelDeviceStatusResult").Text;
+            return Get<ToolStripStatusLabel>(form, "toolStripLabelDeviceStatusResult").Text;
         }
 
         static void ClickCell(FormPowerTimerGUI form, int intColumn, int intRow)
@@ -43,7 +38,7 @@ namespace PowerTimer.Tests
         static FormPowerTimerGUI ConnectedForm()
         {
             FormPowerTimerGUI form = LoadedForm(true);
-            WaitFor(() => Control<Label>(form, "lblDayResult").Text != "");
+            WaitFor(() => Get<Label>(form, "lblDayResult").Text != "");
             return form;
         }
 
@@ -62,10 +57,10 @@ namespace PowerTimer.Tests
             Assert.All(grid.Rows.Cast<DataGridViewRow>(), row => Assert.All(row.Cells.Cast<DataGridViewCell>(), cell => Assert.Equal(Color.Red, cell.Style.BackColor)));
             Assert.False(grid.Enabled);
             Assert.Equal(857, form.Width);
-            Assert.False(Control<GroupBox>(form, "gbAdjustTime").Visible);
+            Assert.False(Get<GroupBox>(form, "gbAdjustTime").Visible);
             /* no DeviceConfiguration.ini beside the test host: five empty settings */
             Assert.Equal(new string[5], Get<string[]>(form, "strTotaliniPaths"));
-            WaitFor(() => Control<ToolStripStatusLabel>(form, "toolStripStatusLabelNetworkStatusFeedback").Text == (NetworkStatus.IsAvailable ? "NETWORK AVAILABLE" : "NETWORK NOT AVAILABLE"));
+            WaitFor(() => Get<ToolStripStatusLabel>(form, "toolStripStatusLabelNetworkStatusFeedback").Text == (NetworkStatus.IsAvailable ? "NETWORK AVAILABLE" : "NETWORK NOT AVAILABLE"));
         }
 
         [Fact]
@@ -91,9 +86,9 @@ namespace PowerTimer.Tests
             ClickCell(form, -1, 0);
 
             Call(form, "ConfigurationDataGridView_CellMouseMove", form, new DataGridViewCellMouseEventArgs(13, 2, 0, 0, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0)));
-            Assert.Equal("Tuesday 13:00 PM - 14:00 PM", Control<Label>(form, "lblTimeDisplayFeedback").Text);
+            Assert.Equal("Tuesday 13:00 PM - 14:00 PM", Get<Label>(form, "lblTimeDisplayFeedback").Text);
 
-            CheckedListBox checkedListBox1 = Control<CheckedListBox>(form, "checkedListBox1");
+            CheckedListBox checkedListBox1 = Get<CheckedListBox>(form, "checkedListBox1");
             Call(form, "btnQuickSelect_Click", form, EventArgs.Empty);
             Assert.True(form.Width > checkedListBox1.Right);
             Assert.Equal(24, checkedListBox1.Items.Count);
@@ -115,16 +110,16 @@ namespace PowerTimer.Tests
                     DataGridView grid = Grid(form);
 
                     Assert.Contains("REQ", device.DeviceOutput());
-                    Assert.Equal(DateTime.Now.DayOfWeek.ToString(), Control<Label>(form, "lblDayResult").Text);
-                    Assert.Equal(DateTime.Now.ToString("yyyy'/'MM'/'dd"), Control<Label>(form, "lblDateResult").Text);
-                    Assert.Equal("Current Setting = 1", Control<Label>(form, "lblProgramResult").Text);
-                    Assert.Equal("Hourly", Control<Label>(form, "lblModeResult").Text);
-                    Assert.Equal("V1.0.2", Control<ToolStripStatusLabel>(form, "toolStripStatusLabelDevcieFWVersionDisplay").Text);
+                    Assert.Equal(DateTime.Now.DayOfWeek.ToString(), Get<Label>(form, "lblDayResult").Text);
+                    Assert.Equal(DateTime.Now.ToString("yyyy'/'MM'/'dd"), Get<Label>(form, "lblDateResult").Text);
+                    Assert.Equal("Current Setting = 1", Get<Label>(form, "lblProgramResult").Text);
+                    Assert.Equal("Hourly", Get<Label>(form, "lblModeResult").Text);
+                    Assert.Equal("V1.0.2", Get<ToolStripStatusLabel>(form, "toolStripStatusLabelDevcieFWVersionDisplay").Text);
                     Assert.Equal(Color.Green, grid[8, 1].Style.BackColor);
                     Assert.Equal(Color.Green, grid[16, 5].Style.BackColor);
                     Assert.Equal(Color.Red, grid[17, 1].Style.BackColor);
                     Assert.Equal(Color.Red, grid[8, 0].Style.BackColor);
-                    Assert.True(grid.Enabled && Control<Button>(form, "btnSend").Enabled && Control<System.Windows.Forms.Timer>(form, "Timer1").Enabled);
+                    Assert.True(grid.Enabled && Get<Button>(form, "btnSend").Enabled && Get<System.Windows.Forms.Timer>(form, "Timer1").Enabled);
                     /* no update server here: the update thread goes on to the firmware check */
                     WaitFor(() => Status(form) == "POWER TIMER DEVICE FIRMWARE IS UP TO DATE");
                 }
@@ -152,8 +147,8 @@ namespace PowerTimer.Tests
                     ClickCell(form, 8, 1);
 
                     Call(form, "btnSend_Click", form, EventArgs.Empty);
-                    Assert.False(Control<Button>(form, "btnSend").Enabled);
-                    WaitFor(() => Control<Button>(form, "btnSend").Enabled);
+                    Assert.False(Get<Button>(form, "btnSend").Enabled);
+                    WaitFor(() => Get<Button>(form, "btnSend").Enabled);
                     string strOutput = device.DeviceOutput();
                     strOutput = strOutput.Substring(strOutput.IndexOf("SND: schedule stored"));
                     Assert.Contains("Sun 000100000000000000000000", strOutput);
@@ -200,25 +195,25 @@ namespace PowerTimer.Tests
             {
                 using (FormPowerTimerGUI form = ConnectedForm())
                 {
-                    GroupBox gbAdjustTime = Control<GroupBox>(form, "gbAdjustTime");
+                    GroupBox gbAdjustTime = Get<GroupBox>(form, "gbAdjustTime");
 
                     Call(form, "btnAdjustTime_Click", form, EventArgs.Empty);
                     Assert.True(gbAdjustTime.Visible);
-                    Control<ComboBox>(form, "comboBoxHour").Text = "9";
-                    Control<ComboBox>(form, "comboBoxMinute").Text = "30";
-                    Control<ComboBox>(form, "comboBoxDay").Text = "Wednesday";
-                    Control<ComboBox>(form, "comboBoxDate").Text = "16";
-                    Control<ComboBox>(form, "comboBoxMonth").Text = "December";
-                    Control<ComboBox>(form, "comboBoxYear").Text = "2026";
+                    Get<ComboBox>(form, "comboBoxHour").Text = "9";
+                    Get<ComboBox>(form, "comboBoxMinute").Text = "30";
+                    Get<ComboBox>(form, "comboBoxDay").Text = "Wednesday";
+                    Get<ComboBox>(form, "comboBoxDate").Text = "16";
+                    Get<ComboBox>(form, "comboBoxMonth").Text = "December";
+                    Get<ComboBox>(form, "comboBoxYear").Text = "2026";
                     Call(form, "btnSetTime_Click", form, EventArgs.Empty);
 
                     Assert.False(gbAdjustTime.Visible);
                     WaitFor(() => device.DeviceOutput().Contains("TIM 0930000416122026: clock set to 09300"));
-                    Assert.Equal("Wednesday", Control<Label>(form, "lblDayResult").Text);
-                    Assert.Equal("2026/12/16", Control<Label>(form, "lblDateResult").Text);
+                    Assert.Equal("Wednesday", Get<Label>(form, "lblDayResult").Text);
+                    Assert.Equal("2026/12/16", Get<Label>(form, "lblDateResult").Text);
 
                     Call(form, "btnAdjustTime_Click", form, EventArgs.Empty);
-                    Control<ComboBox>(form, "comboBoxHour").Text = "11";
+                    Get<ComboBox>(form, "comboBoxHour").Text = "11";
                     Call(form, "btnCancelTime_Click", form, EventArgs.Empty);
                     Assert.False(gbAdjustTime.Visible);
                     Assert.Equal("09", Get<string>(form, "strHour"));
