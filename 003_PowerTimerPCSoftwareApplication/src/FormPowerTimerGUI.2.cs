@@ -723,6 +723,7 @@ namespace PowerTimerPCSoftwareApplication
             fclsFormAbout formAbout = new fclsFormAbout(strVersionNumber,strPCAppVersionNumber);
             // ShowDialog blocks this form until the about box closes.
             formAbout.ShowDialog();
+            formAbout.Dispose();
 
         }
 
@@ -886,9 +887,8 @@ namespace PowerTimerPCSoftwareApplication
         private void serialPortPowerTimer_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // receive sizes
-            int offset = 0;
-            // The upper bound on bytes copied per event. Read fills byteReceiveBuffer from index
-            // 0, so the buffer must hold at least this many bytes.
+            // The upper bound on bytes copied per event. Read never copies past the end of
+            // byteReceiveBuffer.
             int nrOfBytesToRead = 164;
 
             // Any exception from the sleeps or the read, such as a timeout or a closed port, is
@@ -900,9 +900,9 @@ namespace PowerTimerPCSoftwareApplication
                 // without the pause it may return only the first few bytes of a reply.
                 Thread.Sleep(200);
 
-                // Each event overwrites the start of byteReceiveBuffer. A reply split across two
-                // events therefore does not accumulate; the second part lands at offset 0 again.
-                serialPortPowerTimer.Read(byteReceiveBuffer, offset, nrOfBytesToRead);
+                // Each event appends at intReceiveBufferOffset, so a reply split across two events
+                // accumulates. ReceivePowerTimerData starts the next reply at offset 0 again.
+                intReceiveBufferOffset += serialPortPowerTimer.Read(byteReceiveBuffer, intReceiveBufferOffset, Math.Min(nrOfBytesToRead, byteReceiveBuffer.Length - intReceiveBufferOffset));
                 // This handler runs on a serial port worker thread, not the UI thread, so these
                 // sleeps block only that thread.
                 Thread.Sleep(500);

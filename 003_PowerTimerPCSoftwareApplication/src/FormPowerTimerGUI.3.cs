@@ -181,8 +181,8 @@ namespace PowerTimerPCSoftwareApplication
 		
 		/// <summary>
 		/// Tells the device to clear its schedule, then blanks byteStatusArray and paints every
-		/// grid cell red (off). The local state is cleared only when the first write to the port
-		/// did not raise IOException.
+		/// grid cell red (off). The local state is cleared only when opening the port and the first
+		/// write to it raised no exception.
 		/// </summary>
 		private void btnReset_Click(System.Object sender, System.EventArgs e)
 		{
@@ -209,11 +209,12 @@ namespace PowerTimerPCSoftwareApplication
 				/* send data to the device */
 				this.serialPortPowerTimer.Write(this.charSendCmdReset, intArrayCounter, this.charSendCmdReset.Length);
 			}
-			catch (IOException)
+			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is TimeoutException)
 			{
 				// This flag is the only signal between the send attempt and the rest of the
 				// handler. It skips the grid reset and closes the form at the end.
 				this.strDeviceErrorMessage = "Failed";
+				MessageBox.Show((ex.Message + " Device connection lost. The application will now close."), "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 
 			// On failure the grid is left as it was, so it still shows what the user had set up.
@@ -336,8 +337,8 @@ namespace PowerTimerPCSoftwareApplication
 				}
 			}
 
-			// Reached only when the first write raised IOException. The form closes without any
-			// message to the user.
+			// Reached only when opening the port or the first write failed, after the message
+			// above.
 			if (this.strDeviceErrorMessage == "Failed")
 			{
 				this.Close();

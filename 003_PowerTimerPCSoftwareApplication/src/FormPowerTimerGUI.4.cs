@@ -40,6 +40,7 @@ namespace PowerTimerPCSoftwareApplication
         /* device data */
         private byte[] byteStatusArray = new byte[254];
         private byte[] byteReceiveBuffer = new byte[400];
+        private int intReceiveBufferOffset = 0;
         private byte[] Error_report = new byte[2000];
         private byte[] Version = new byte[100];
         private string strVersionNumber = "";
@@ -105,9 +106,10 @@ namespace PowerTimerPCSoftwareApplication
                         return;
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     /* no Power Timer device on this port: try the next one */
+                    strExceptionMessage = ex.Message;
                 }
 
                 if (serialPortPowerTimer.IsOpen)
@@ -163,6 +165,7 @@ namespace PowerTimerPCSoftwareApplication
             int intNrOfBytesRead = 0;
 
             Array.Clear(byteReceiveBuffer, 0, byteReceiveBuffer.Length);
+            intReceiveBufferOffset = 0;
             while (intNrOfBytesRead < intNrOfBytesToRead)
             {
                 intNrOfBytesRead += serialPortPowerTimer.Read(byteReceiveBuffer, intNrOfBytesRead, intNrOfBytesToRead - intNrOfBytesRead);
@@ -277,7 +280,7 @@ namespace PowerTimerPCSoftwareApplication
 
         /// <summary>
         /// Sends the chosen time to the device and shows it. The port is opened on demand as in
-        /// btnReset_Click, and a failed write closes the form.
+        /// btnReset_Click, and a failed write shows its message and closes the form.
         /// </summary>
         private void btnSetTime_Click(object sender, EventArgs e)
         {
@@ -299,9 +302,10 @@ namespace PowerTimerPCSoftwareApplication
                 }
                 serialPortPowerTimer.Write(new string(charSendCmdTime) + strHour + strMinute + strSeconds + strDay + strDate + strMonth + strYear + charSendCmdEnd);
             }
-            catch (IOException)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is TimeoutException)
             {
                 strDeviceErrorMessage = "Failed";
+                MessageBox.Show(ex.Message + " Device connection lost. The application will now close.", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             lblTimeResult.Text = strHour + ":" + strMinute + ":" + strSeconds;

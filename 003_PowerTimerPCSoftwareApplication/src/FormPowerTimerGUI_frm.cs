@@ -658,7 +658,7 @@ namespace PowerTimerPCSoftwareApplication
             // form then closes instead of showing stale data.
             if (strDeviceErrorMessage == "Failed")
             {
-                MessageBox.Show(toolStripLabelDeviceStatusResult.Text + " Device connection lost. The application will now close.", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(strExceptionMessage + " Device connection lost. The application will now close.", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Close();
             }
             else
@@ -783,12 +783,12 @@ namespace PowerTimerPCSoftwareApplication
 
                             try
                             {
-                                // Starts the path as a separate process. Only
-                                // InvalidOperationException is caught here, so other exceptions
-                                // from Start are left to the caller.
+                                // Starts the path as a separate process. A missing or not
+                                // executable file raises Win32Exception, an empty path
+                                // InvalidOperationException; both show the error message.
                                 splash.Start();
                             }
-                            catch (System.InvalidOperationException x)
+                            catch (System.Exception x) when (x is System.InvalidOperationException || x is System.ComponentModel.Win32Exception)
                             {
                                 MessageBox.Show(x.Message + ". Ensure that the following file directory exists: C:\\Program Files\\Midaro\\Power Timer\\DeviceConfiguration.ini", "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }

@@ -42,6 +42,18 @@ namespace PowerTimer.Tests
             return form;
         }
 
+        /// <summary>
+        /// A connected form whose device is then unplugged: its serial port stays open on a hung-up line.
+        /// </summary>
+        static FormPowerTimerGUI UnpluggedForm()
+        {
+            DeviceFixture device = new DeviceFixture();
+            FormPowerTimerGUI form = ConnectedForm();
+            WaitFor(() => Status(form) == "POWER TIMER DEVICE FIRMWARE IS UP TO DATE");
+            device.Dispose();
+            return form;
+        }
+
         [Fact]
         public void Start_BuildsTheWeekGridAndShowsTheNetworkState()
         {
@@ -122,6 +134,12 @@ namespace PowerTimer.Tests
                     Assert.True(grid.Enabled && Get<Button>(form, "btnSend").Enabled && Get<System.Windows.Forms.Timer>(form, "Timer1").Enabled);
                     /* no update server here: the update thread goes on to the firmware check */
                     WaitFor(() => Status(form) == "POWER TIMER DEVICE FIRMWARE IS UP TO DATE");
+
+                    /* a reply that comes in two data-received events is put together in order */
+                    Get<System.IO.Ports.SerialPort>(form, "serialPortPowerTimer").Write("REQ\r");
+                    Call(form, "serialPortPowerTimer_DataReceived", form, null);
+                    Call(form, "serialPortPowerTimer_DataReceived", form, null);
+                    Assert.Equal("Passed", Call(form, "VerifyPowerTimerPacket"));
                 }
             }
         }
@@ -186,6 +204,12 @@ namespace PowerTimer.Tests
                     Assert.Contains("Mon 000000000000000000000000", device.DeviceOutput());
                 }
             }
+
+            /* with the device unplugged the lost connection is reported and the window closes */
+            FormPowerTimerGUI formUnplugged = UnpluggedForm();
+            AnswerDialogs("OK");
+            Call(formUnplugged, "btnReset_Click", formUnplugged, EventArgs.Empty);
+            WaitFor(() => formUnplugged.IsDisposed);
         }
 
         [Fact]
@@ -219,6 +243,13 @@ namespace PowerTimer.Tests
                     Assert.Equal("09", Get<string>(form, "strHour"));
                 }
             }
+
+            /* with the device unplugged the lost connection is reported and the window closes */
+            FormPowerTimerGUI formUnplugged = UnpluggedForm();
+            AnswerDialogs("OK");
+            Call(formUnplugged, "btnAdjustTime_Click", formUnplugged, EventArgs.Empty);
+            Call(formUnplugged, "btnSetTime_Click", formUnplugged, EventArgs.Empty);
+            WaitFor(() => formUnplugged.IsDisposed);
         }
 
         [Fact]
@@ -253,6 +284,15 @@ namespace PowerTimer.Tests
             WaitFor(() => form.IsDisposed);
             Assert.Contains("New firmware version V1.0.2 update is vailable.", strDialogs[0]);
             Assert.Contains("Click ''OK'' to update the device firmware.", strDialogs[1]);
+
+            /* a bootloader that cannot be started is reported, and the window still closes */
+            form = LoadedForm();
+            Get<string[]>(form, "strTotaliniPaths")[2] = "MissingBootloader.exe";
+            Set(form, "strVersionNumber", "V1.0.1");
+            strDialogs = AnswerDialogs("Yes", "OK", "OK");
+            Call(form, "BootloadFirmwareVersionCheck");
+            WaitFor(() => form.IsDisposed);
+            Assert.Contains("Ensure that the following file directory exists", strDialogs[2]);
         }
 
         [Fact]
