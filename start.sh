@@ -13,20 +13,20 @@
 set -u
 root=$(cd "$(dirname "$0")" && pwd)
 exe() { echo "$root/$1/bin/Debug/net48/$2.exe"; }
-[ -f "$(exe 003_PowerTimerPCSoftwareApplication PowerTimerPCSoftwareApplication)" ] || dotnet build "$root/PowerTimer.sln" -nologo -v q || exit 1
+[ -f "$(exe PowerTimerPCSoftwareApplication PowerTimerPCSoftwareApplication)" ] || dotnet build "$root/PowerTimer.sln" -nologo -v q || exit 1
 export PATH="$root/stubs:$PATH:/usr/sbin"
 export MONO_IOMAP=all
 
 case "${1:-}" in
 uninstall)
-    exec mono "$(exe 001_UninstallPowerTimer UninstallPowerTimer)"
+    exec mono "$(exe UninstallPowerTimer UninstallPowerTimer)"
     ;;
 driver)
     for bits in 64 32; do
         mkdir -p "/Power Timer/DeviceUSBDrivers/Driver$bits"
         cp "$root/stubs/DPInst.exe" "/Power Timer/DeviceUSBDrivers/Driver$bits/"
     done
-    exec mono "$(exe 002_ConsoleAppInstallDriverPackage ConsoleAppInstallDriverPackage)"
+    exec mono "$(exe ConsoleAppInstallDriverPackage ConsoleAppInstallDriverPackage)"
     ;;
 app)
     shift
@@ -60,7 +60,7 @@ app)
     vsftpd "$root/stubs/vsftpd.conf" -oanon_root="$run/ftp" -osecure_chroot_dir="$run/empty" &
     pids="$pids $!"
 
-    cd "$root/003_PowerTimerPCSoftwareApplication/bin/Debug/net48" || exit 1
+    cd "$root/PowerTimerPCSoftwareApplication/bin/Debug/net48" || exit 1
     if [ -n "${DISPLAY:-}" ]; then
         LD_PRELOAD="$run/libptyshim.so" mono PowerTimerPCSoftwareApplication.exe
     else

@@ -44,7 +44,7 @@ namespace PowerTimer.Tests
         public void Uninstall_WithoutTheWindowsInstaller_PrintsWhyAndWaitsForEnter()
         {
             StringBuilder sbOutput = new StringBuilder();
-            string strOutput = RunUntilEnter(TestSupport.Start("mono", TestSupport.Exe("001_UninstallPowerTimer", "UninstallPowerTimer"), sbOutput, strNoStandIns), sbOutput);
+            string strOutput = RunUntilEnter(TestSupport.Start("mono", TestSupport.Exe("UninstallPowerTimer", "UninstallPowerTimer"), sbOutput, strNoStandIns), sbOutput);
 
             Assert.Contains("MsiExec.exe", strOutput);
             Assert.DoesNotContain("stand-in", strOutput);
@@ -71,7 +71,7 @@ namespace PowerTimer.Tests
                 Directory.Delete("/Power Timer", true);
             }
             StringBuilder sbOutput = new StringBuilder();
-            string strOutput = RunUntilEnter(TestSupport.Start("mono", TestSupport.Exe("002_ConsoleAppInstallDriverPackage", "ConsoleAppInstallDriverPackage"), sbOutput, strNoStandIns), sbOutput);
+            string strOutput = RunUntilEnter(TestSupport.Start("mono", TestSupport.Exe("ConsoleAppInstallDriverPackage", "ConsoleAppInstallDriverPackage"), sbOutput, strNoStandIns), sbOutput);
 
             Assert.Contains("DEVICE USB DRIVER PRE-INSTALLATION ERROR:", strOutput);
             Assert.Contains("<ENTER>: Close Application", strOutput);
