@@ -45,23 +45,22 @@ namespace ConsoleAppInstallDriverPackage
                 // CORRECT INSTALLATION FOR INSTALLING 32-BIT AND/OR 64-BIT DRIVERS.
                 //======================================================================
 
-                bool IsWOW64 = false;
+                bool Is64BitOS = false;
                 // Is64BitOperatingSystem reports the OS, not this process, so a 32-bit build
                 // running under WOW64 still selects the 64-bit drivers; the process bitness read
                 // next does not affect the choice.
-                IsWOW64 = System.Environment.Is64BitOperatingSystem;
+                Is64BitOS = System.Environment.Is64BitOperatingSystem;
                 var IsAppWow64 = System.Environment.Is64BitProcess;
 
-                if (IsWOW64)
+                if (Is64BitOS)
                 {
                     //------------------------------------------------------------------
                     // SET THE 64-BIT DRIVER INSTALLATION PATH
                     //------------------------------------------------------------------
 
                     String DPInstPath = InstallPathPF64 + @"\DeviceUSBDrivers\Driver64\DPInst.exe";
-                    // IsWOW64 holds the OS bitness, so this prints True in this branch and False
-                    // in the other.
-                    Console.WriteLine("64-BIT OPERATING SYSTEM: " + IsWOW64);
+                    // This prints True in this branch and False in the other.
+                    Console.WriteLine("64-BIT OPERATING SYSTEM: " + Is64BitOS);
                     Console.WriteLine("64-BIT DRIVER PACKAGE INSTALLATION:\r\n" + DPInstPath + "\r\n");
 
                     //------------------------------------------------------------------
@@ -81,7 +80,7 @@ namespace ConsoleAppInstallDriverPackage
                     // ELSE SET THE 32-BIT DRIVER INSTALLATION PATH
                     //------------------------------------------------------------------
                     String DPInstPath = InstallPathPF32 + @"\DeviceUSBDrivers\Driver32\DPInst.exe";
-                    Console.WriteLine("64-BIT OPERATING SYSTEM: " + IsWOW64);
+                    Console.WriteLine("64-BIT OPERATING SYSTEM: " + Is64BitOS);
                     Console.WriteLine("32-BIT DRIVER PACKAGE INSTALLATION:\r\n" + DPInstPath + "\r\n");
 
                     //------------------------------------------------------------------

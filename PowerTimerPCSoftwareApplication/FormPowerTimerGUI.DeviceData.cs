@@ -247,28 +247,28 @@ namespace PowerTimerPCSoftwareApplication
                         switch (intParseToTest)
                         {
                             case 1:
-                                strDayNr = "Sunday";
+                                strDayName = "Sunday";
                                 break;
                             case 2:
-                                strDayNr = "Monday";
+                                strDayName = "Monday";
                                 break;
                             case 3:
-                                strDayNr = "Tuesday";
+                                strDayName = "Tuesday";
                                 break;
                             case 4:
-                                strDayNr = "Wednesday";
+                                strDayName = "Wednesday";
                                 break;
                             case 5:
-                                strDayNr = "Thursday";
+                                strDayName = "Thursday";
                                 break;
                             case 6:
-                                strDayNr = "Friday";
+                                strDayName = "Friday";
                                 break;
                             case 7:
-                                strDayNr = "Saturday";
+                                strDayName = "Saturday";
                                 break;
                             default:
-                                strDayNr = " ";
+                                strDayName = " ";
                                 break;
                         }
 
@@ -664,7 +664,7 @@ namespace PowerTimerPCSoftwareApplication
             else
             {
                 // Display device FW version
-                toolStripStatusLabelDevcieFWVersionDisplay.Text = strVersionNumber;
+                toolStripStatusLabelDeviceFWVersionDisplay.Text = strVersionNumber;
 
                 // Get date/time from buffer
                 lblTimeResult.Text = strHour + ":" +
@@ -673,7 +673,7 @@ namespace PowerTimerPCSoftwareApplication
                 lblDateResult.Text = strYear + "/" +
                                     strMonth + "/" +
                                     strDate;
-                lblDayResult.Text = strDayNr;
+                lblDayResult.Text = strDayName;
 
                 lblProgramResult.Text = strCurrentSetting;
                 lblModeResult.Text = strMode;
@@ -744,14 +744,14 @@ namespace PowerTimerPCSoftwareApplication
 
         /// <summary>
         /// Runs on the UI thread with the result of the firmware check. The bootloader path is
-        /// taken from strTotaliniPaths[2], and a null entry closes the form.
+        /// taken from striniProperties[2], and a null entry closes the form.
         /// </summary>
         public void BLFirmwareVersionCheckHandler(string strFirmwareFeedbackMessage)
         {
             byte[] byteReadBufferOutputOpen = new byte[100];
             UInt32 i = 0;
-            string bootloadIni = strTotaliniPaths[2];
-            Process splash = new System.Diagnostics.Process();
+            string bootloadIni = striniProperties[2];
+            Process bootloader = new System.Diagnostics.Process();
 
             //Check if bootload path is set
             if (bootloadIni == null)
@@ -779,14 +779,14 @@ namespace PowerTimerPCSoftwareApplication
                             toolStripLabelDeviceStatusResult.Text = "RUNNING EXTERNAL BOOTLOAD APPLICATION";
 
                             // Run bootload application
-                            splash.StartInfo.FileName = bootloadIni;
+                            bootloader.StartInfo.FileName = bootloadIni;
 
                             try
                             {
                                 // Starts the path as a separate process. A missing or not
                                 // executable file raises Win32Exception, an empty path
                                 // InvalidOperationException; both show the error message.
-                                splash.Start();
+                                bootloader.Start();
                             }
                             catch (System.Exception x) when (x is System.InvalidOperationException || x is System.ComponentModel.Win32Exception)
                             {

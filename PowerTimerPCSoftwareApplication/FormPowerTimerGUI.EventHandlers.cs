@@ -714,10 +714,10 @@ namespace PowerTimerPCSoftwareApplication
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // strTotaliniPaths must have at least five entries. Index 3 and index 4 feed the two
+            // striniProperties must have at least five entries. Index 3 and index 4 feed the two
             // version strings passed to the about box, and index 1 is the manual path.
-            strVersionNumber = strTotaliniPaths[3];
-            strPCAppVersionNumber = strTotaliniPaths[4];
+            strVersionNumber = striniProperties[3];
+            strPCAppVersionNumber = striniProperties[4];
 
 
             fclsFormAbout formAbout = new fclsFormAbout(strVersionNumber,strPCAppVersionNumber);
@@ -804,9 +804,9 @@ namespace PowerTimerPCSoftwareApplication
             }
             comboBoxHour.Text = strHour;
             comboBoxMinute.Text = strMinute;
-            // The weekday box is preset from strDayNr, not from strDay, which Timer1_Tick uses as
+            // The weekday box is preset from strDayName, not from strDay, which Timer1_Tick uses as
             // the day of the month.
-            comboBoxDay.Text = strDayNr;
+            comboBoxDay.Text = strDayName;
             // Parsing and reformatting removes a leading zero, so "05" becomes "5" and matches the
             // number items added above. A non-numeric strDate or strMonth throws FormatException
             // here.
@@ -867,7 +867,7 @@ namespace PowerTimerPCSoftwareApplication
         {
 
             // The manual path comes from the same settings array, at index 1.
-            string strUsersManualPDFPath = strTotaliniPaths[1];
+            string strUsersManualPDFPath = striniProperties[1];
 
             try
             {

@@ -31,7 +31,7 @@ namespace PowerTimerPCSoftwareApplication
         #region global variables
         /* DeviceConfiguration.ini */
         private string striniFilePath;
-        private string[] strTotaliniPaths;
+        private string[] striniProperties;
         private string strCurrentPCAppVersionResult;
         private string strPCAppVersionNumber;
         private string[] strarrayErrorCodes = new string[10];
@@ -44,7 +44,7 @@ namespace PowerTimerPCSoftwareApplication
         private byte[] Error_report = new byte[2000];
         private byte[] Version = new byte[100];
         private string strVersionNumber = "";
-        private string strHour, strMinute, strSeconds, strDay, strDate, strMonth, strYear, strDayNr;
+        private string strHour, strMinute, strSeconds, strDay, strDate, strMonth, strYear, strDayName;
         private string strTempHour, strTempMinute, strTempSeconds, strTempDay, strTempDate, strTempMonth, strTempYear;
         private byte byteProgramStatus;
         private byte byteProgramMode;
@@ -177,7 +177,7 @@ namespace PowerTimerPCSoftwareApplication
         /// </summary>
         private void BootloadFirmwareVersionCheck()
         {
-            strLatestBootloadVersion = strTotaliniPaths[3];
+            strLatestBootloadVersion = striniProperties[3];
 
             if (strLatestBootloadVersion != strVersionNumber.Trim())
             {
@@ -196,7 +196,7 @@ namespace PowerTimerPCSoftwareApplication
         /// </summary>
         private void FTP_PCApplicationUpdate()
         {
-            string strFTPAddress = strTotaliniPaths[0];
+            string strFTPAddress = striniProperties[0];
             string strLatestPCAppVersion;
             FtpWebRequest ftpRequest;
 
@@ -287,8 +287,8 @@ namespace PowerTimerPCSoftwareApplication
             strHour = Convert.ToInt16(comboBoxHour.Text).ToString("00");
             strMinute = Convert.ToInt16(comboBoxMinute.Text).ToString("00");
             strSeconds = "00";
-            strDayNr = comboBoxDay.Text;
-            strDay = (Array.IndexOf(strDayArray, strDayNr) + 1).ToString("00");
+            strDayName = comboBoxDay.Text;
+            strDay = (Array.IndexOf(strDayArray, strDayName) + 1).ToString("00");
             strDate = Convert.ToInt16(comboBoxDate.Text).ToString("00");
             strMonth = (Array.IndexOf(strMonthArray, comboBoxMonth.Text) + 1).ToString("00");
             strYear = comboBoxYear.Text;
@@ -310,7 +310,7 @@ namespace PowerTimerPCSoftwareApplication
 
             lblTimeResult.Text = strHour + ":" + strMinute + ":" + strSeconds;
             lblDateResult.Text = strYear + "/" + strMonth + "/" + strDate;
-            lblDayResult.Text = strDayNr;
+            lblDayResult.Text = strDayName;
             gbAdjustTime.Visible = false;
 
             if (strDeviceErrorMessage == "Failed")

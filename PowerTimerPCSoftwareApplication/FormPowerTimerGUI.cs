@@ -185,16 +185,15 @@ namespace PowerTimerPCSoftwareApplication
         private void FormPowerTimerGUI_Load(object sender, EventArgs e)
         {
             /* initialize new object of the iniFileConfiguation Class within the namespace */
-            iniFileConfiguration myinifilepath = new iniFileConfiguration();
-            iniFileConfiguration GetCurrentPCAppVersionResult = new iniFileConfiguration();
+            iniFileConfiguration iniConfiguration = new iniFileConfiguration();
 
             // The path must be found before the properties can be read, because the read below
             // takes it as input.
-            striniFilePath = myinifilepath.SearchDeviceiniFile();
-            strTotaliniPaths = GetCurrentPCAppVersionResult.GetDeviceiniFileProperties(striniFilePath);
+            striniFilePath = iniConfiguration.SearchDeviceiniFile();
+            striniProperties = iniConfiguration.GetDeviceiniFileProperties(striniFilePath);
             // Reads element 4 of the returned array, so the array must hold at least five entries,
             // or this throws IndexOutOfRangeException.
-            strCurrentPCAppVersionResult = strTotaliniPaths[4];
+            strCurrentPCAppVersionResult = striniProperties[4];
 
             /* set every array index to an empty string */
             for (int ArrayIndex = 0; ArrayIndex < strarrayErrorCodes.Length; ArrayIndex++)

@@ -16,11 +16,11 @@ namespace UninstallPowerTimer
             startInfo.UseShellExecute = false;
             try
             {
-                using (Process mogrify = Process.Start(startInfo))
+                using (Process process = Process.Start(startInfo))
                 {
                     // Blocks until msiexec exits, so the program only ends once removal has
                     // finished.
-                    mogrify.WaitForExit();
+                    process.WaitForExit();
                 }
             }
             catch (Exception ex)

@@ -71,7 +71,7 @@ namespace PowerTimer.Tests
             Assert.Equal(857, form.Width);
             Assert.False(Get<GroupBox>(form, "gbAdjustTime").Visible);
             /* no DeviceConfiguration.ini beside the test host: five empty settings */
-            Assert.Equal(new string[5], Get<string[]>(form, "strTotaliniPaths"));
+            Assert.Equal(new string[5], Get<string[]>(form, "striniProperties"));
             WaitFor(() => Get<ToolStripStatusLabel>(form, "toolStripStatusLabelNetworkStatusFeedback").Text == (NetworkStatus.IsAvailable ? "NETWORK AVAILABLE" : "NETWORK NOT AVAILABLE"));
         }
 
@@ -126,7 +126,7 @@ namespace PowerTimer.Tests
                     Assert.Equal(DateTime.Now.ToString("yyyy'/'MM'/'dd"), Get<Label>(form, "lblDateResult").Text);
                     Assert.Equal("Current Setting = 1", Get<Label>(form, "lblProgramResult").Text);
                     Assert.Equal("Hourly", Get<Label>(form, "lblModeResult").Text);
-                    Assert.Equal("V1.0.2", Get<ToolStripStatusLabel>(form, "toolStripStatusLabelDevcieFWVersionDisplay").Text);
+                    Assert.Equal("V1.0.2", Get<ToolStripStatusLabel>(form, "toolStripStatusLabelDeviceFWVersionDisplay").Text);
                     Assert.Equal(Color.Green, grid[8, 1].Style.BackColor);
                     Assert.Equal(Color.Green, grid[16, 5].Style.BackColor);
                     Assert.Equal(Color.Red, grid[17, 1].Style.BackColor);
@@ -287,7 +287,7 @@ namespace PowerTimer.Tests
 
             /* a bootloader that cannot be started is reported, and the window still closes */
             form = LoadedForm();
-            Get<string[]>(form, "strTotaliniPaths")[2] = "MissingBootloader.exe";
+            Get<string[]>(form, "striniProperties")[2] = "MissingBootloader.exe";
             Set(form, "strVersionNumber", "V1.0.1");
             strDialogs = AnswerDialogs("Yes", "OK", "OK");
             Call(form, "BootloadFirmwareVersionCheck");
@@ -299,7 +299,7 @@ namespace PowerTimer.Tests
         public void FirmwareCheck_WithoutTheIni_ReportsItRemovedAndCloses()
         {
             FormPowerTimerGUI form = LoadedForm();
-            Set(form, "strTotaliniPaths", new string[5]);
+            Set(form, "striniProperties", new string[5]);
             List<string> strDialogs = AnswerDialogs("OK");
 
             Call(form, "BootloadFirmwareVersionCheck");

@@ -99,7 +99,7 @@ namespace PowerTimer.Tests
 
             Assert.Equal(1, form.SortPowerTimerReceivedData());
             Assert.Equal(new[] { "09", "30", "05", "04", "16", "12", "2026", "Wednesday", "V1.0.2" },
-                         new[] { "strHour", "strMinute", "strSeconds", "strDay", "strDate", "strMonth", "strYear", "strDayNr", "strVersionNumber" }.Select(s => Get<string>(form, s)));
+                         new[] { "strHour", "strMinute", "strSeconds", "strDay", "strDate", "strMonth", "strYear", "strDayName", "strVersionNumber" }.Select(s => Get<string>(form, s)));
             Assert.Equal("Current Setting = 3", Get<string>(form, "strCurrentSetting"));
             Assert.Equal("Hourly", Get<string>(form, "strMode"));
             Assert.Equal(byteStatus, Get<byte[]>(form, "byteStatusArray"));
@@ -112,7 +112,7 @@ namespace PowerTimer.Tests
 
             Assert.Equal(1, form.SortPowerTimerReceivedData());
             Assert.Equal("Time Based", Get<string>(form, "strMode"));
-            Assert.Equal(" ", Get<string>(form, "strDayNr"));
+            Assert.Equal(" ", Get<string>(form, "strDayName"));
         }
 
         [Fact]

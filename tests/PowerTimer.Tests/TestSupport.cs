@@ -106,9 +106,9 @@ namespace PowerTimer.Tests
             FormPowerTimerGUI form = new FormPowerTimerGUI();
             Set(form, "FORM1_CREATE_FLAG", bConnect ? 0 : 1);
             form.Show();
-            string[] strTotaliniPaths = new iniFileConfiguration().GetDeviceiniFileProperties(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceConfiguration.ini"));
-            Set(form, "strTotaliniPaths", strTotaliniPaths);
-            Set(form, "strCurrentPCAppVersionResult", strTotaliniPaths[4]);
+            string[] striniProperties = new iniFileConfiguration().GetDeviceiniFileProperties(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceConfiguration.ini"));
+            Set(form, "striniProperties", striniProperties);
+            Set(form, "strCurrentPCAppVersionResult", striniProperties[4]);
             return form;
         }
 
