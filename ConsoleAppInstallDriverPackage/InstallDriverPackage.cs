@@ -45,12 +45,9 @@ namespace ConsoleAppInstallDriverPackage
                 // CORRECT INSTALLATION FOR INSTALLING 32-BIT AND/OR 64-BIT DRIVERS.
                 //======================================================================
 
-                bool Is64BitOS = false;
                 // Is64BitOperatingSystem reports the OS, not this process, so a 32-bit build
-                // running under WOW64 still selects the 64-bit drivers; the process bitness read
-                // next does not affect the choice.
-                Is64BitOS = System.Environment.Is64BitOperatingSystem;
-                var IsAppWow64 = System.Environment.Is64BitProcess;
+                // running under WOW64 still selects the 64-bit drivers.
+                bool Is64BitOS = System.Environment.Is64BitOperatingSystem;
 
                 if (Is64BitOS)
                 {

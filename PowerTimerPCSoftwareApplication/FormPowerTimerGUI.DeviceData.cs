@@ -26,8 +26,6 @@ namespace PowerTimerPCSoftwareApplication
             byte stx = 0, etx = 0, dataF = 0, ixF = 0, isDataF = 0;
             UInt32 stxLocation = 0;
 
-            string verifyPacketMSG = "";
-
             // Index 1 is the command byte of the first frame, so the buffer is expected to start
             // with STX at index 0.
             if (byteReceiveBuffer[1] == 0x85) // Default programs settings request
@@ -61,13 +59,11 @@ namespace PowerTimerPCSoftwareApplication
                 // STX must have a matching ETX.
                 if (isDataF > 0 && ixF == 9 && stx == etx && stx > 0 && etx > 0)
                 {
-                    verifyPacketMSG = "Passed";
-                    return verifyPacketMSG;
+                    return "Passed";
                 }
                 else
                 {
-                    verifyPacketMSG = "Failed";
-                    return verifyPacketMSG;
+                    return "Failed";
                 }
             }
             else // Status request
@@ -102,13 +98,11 @@ namespace PowerTimerPCSoftwareApplication
                 // SortPowerTimerReceivedData.
                 if (isDataF > 0 && stx == etx && stx > 0 && byteReceiveBuffer[stxLocation] >= 0x91 && byteReceiveBuffer[stxLocation] <= 0x98)
                 {
-                    verifyPacketMSG = "Passed";
-                    return verifyPacketMSG;
+                    return "Passed";
                 }
                 else
                 {
-                    verifyPacketMSG = "Failed";
-                    return verifyPacketMSG;
+                    return "Failed";
                 }
             }
         }
@@ -122,7 +116,6 @@ namespace PowerTimerPCSoftwareApplication
         public int SortPowerTimerReceivedData()
         {
             // Define local variables
-            int GetStatus = 0;
             byte[] strArray = new byte[200];
             byte[] CharArray = new byte[5];
             UInt32 i = 0, ii = 0, a = 0;
@@ -387,14 +380,13 @@ namespace PowerTimerPCSoftwareApplication
 
                         // Program 8 is treated as the last frame, so parsing stops here and any
                         // later bytes are left unread.
-                        GetStatus = 1;
-                        return GetStatus;
+                        return 1;
                     }
                 }
             }
             // Reached when no 0x98 frame was found, or when the buffer is not a default programs
             // reply.
-            return GetStatus;
+            return 0;
         }
 
         /// <summary>
@@ -418,10 +410,9 @@ namespace PowerTimerPCSoftwareApplication
             // Display program 1 status
             for (int i = 0; i < ConfigurationDataGridView.Columns.Count; ++i)
             {
-                DataGridViewButtonCell cell = new DataGridViewButtonCell();
                 // The cast returns the grid's own cell, so style changes made through it apply
                 // directly to the grid.
-                cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[rowCount].Cells[columnCount];
+                DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[rowCount].Cells[columnCount];
 
                 if (byteStatusArray[j] == 1) // ON
                 {
@@ -448,8 +439,7 @@ namespace PowerTimerPCSoftwareApplication
 
             for (int i = 0; i < ConfigurationDataGridView.Columns.Count; ++i)
             {
-                DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[rowCount].Cells[columnCount];
+                DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[rowCount].Cells[columnCount];
 
                 if (byteStatusArray[j] == 1) // ON
                 {
@@ -474,8 +464,7 @@ namespace PowerTimerPCSoftwareApplication
 
             for (int i = 0; i < ConfigurationDataGridView.Columns.Count; ++i)
             {
-                DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[rowCount].Cells[columnCount];
+                DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[rowCount].Cells[columnCount];
 
                 if (byteStatusArray[j] == 1) // ON
                 {
@@ -500,8 +489,7 @@ namespace PowerTimerPCSoftwareApplication
 
             for (int i = 0; i < ConfigurationDataGridView.Columns.Count; ++i)
             {
-                DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[rowCount].Cells[columnCount];
+                DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[rowCount].Cells[columnCount];
 
                 if (byteStatusArray[j] == 1) // ON
                 {
@@ -526,8 +514,7 @@ namespace PowerTimerPCSoftwareApplication
 
             for (int i = 0; i < ConfigurationDataGridView.Columns.Count; ++i)
             {
-                DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[rowCount].Cells[columnCount];
+                DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[rowCount].Cells[columnCount];
 
                 if (byteStatusArray[j] == 1) // ON
                 {
@@ -552,8 +539,7 @@ namespace PowerTimerPCSoftwareApplication
 
             for (int i = 0; i < ConfigurationDataGridView.Columns.Count; ++i)
             {
-                DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[rowCount].Cells[columnCount];
+                DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[rowCount].Cells[columnCount];
 
                 if (byteStatusArray[j] == 1) // ON
                 {
@@ -578,8 +564,7 @@ namespace PowerTimerPCSoftwareApplication
 
             for (int i = 0; i < ConfigurationDataGridView.Columns.Count; ++i)
             {
-                DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[rowCount].Cells[columnCount];
+                DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[rowCount].Cells[columnCount];
 
                 if (byteStatusArray[j] == 1) // ON
                 {
@@ -748,8 +733,6 @@ namespace PowerTimerPCSoftwareApplication
         /// </summary>
         public void BLFirmwareVersionCheckHandler(string strFirmwareFeedbackMessage)
         {
-            byte[] byteReadBufferOutputOpen = new byte[100];
-            UInt32 i = 0;
             string bootloadIni = striniProperties[2];
             Process bootloader = new System.Diagnostics.Process();
 
@@ -766,11 +749,6 @@ namespace PowerTimerPCSoftwareApplication
                 {
                     if (MessageBox.Show("New firmware version " + strLatestBootloadVersion + " update is vailable. Would you like to update the device firmware (Recommended)?", "Question Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        for (i = 0; i < 100; ++i)
-                        {
-                            byteReadBufferOutputOpen[i] = 0;
-                        }
-
                         // Disable timer
                         Timer2.Enabled = false;
 
@@ -890,9 +868,7 @@ namespace PowerTimerPCSoftwareApplication
         /// </summary>
         public void ChooseThreads(int intThreadNumber)
         {
-            int DataExchangeChoice = intThreadNumber;
-
-            switch (DataExchangeChoice)
+            switch (intThreadNumber)
             {
                 case 1:
                     ConnectDeviceCOMPortThread = new System.Threading.Thread(ConnectDeviceCOMPort);

@@ -821,8 +821,7 @@ namespace PowerTimerPCSoftwareApplication
             // list.
             comboBoxYear.Text = strYear;
 
-            int nrMonth = month;
-            switch (nrMonth)
+            switch (month)
             {              
                 case 1:
                     comboBoxMonth.Text = "January";

@@ -33,8 +33,7 @@ namespace PowerTimerPCSoftwareApplication
 
 			for (int intCurrentColumnReadData = 0; intCurrentColumnReadData <= this.ConfigurationDataGridView.Columns.Count - 1; intCurrentColumnReadData++)
 			{
-				DataGridViewButtonCell currentColumnCellsForRowReadData = new DataGridViewButtonCell();
-				currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
+				DataGridViewButtonCell currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
 				// Cell colour is the only on/off state the grid holds. Only exact Color.Green
 				// counts as on, so any other shade reads as off.
 				if (currentColumnCellsForRowReadData.Style.BackColor == Color.Green)
@@ -56,8 +55,7 @@ namespace PowerTimerPCSoftwareApplication
 			intArrayRowCounter = 1;
 			for (int intCurrentColumnReadData = 0; intCurrentColumnReadData <= this.ConfigurationDataGridView.Columns.Count - 1; intCurrentColumnReadData++)
 			{
-				DataGridViewButtonCell currentColumnCellsForRowReadData = new DataGridViewButtonCell();
-				currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
+				DataGridViewButtonCell currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
 				if (currentColumnCellsForRowReadData.Style.BackColor == Color.Green)
 				{
 					this.byteStatusArray[intArraySubRowCounter] = 1;
@@ -75,8 +73,7 @@ namespace PowerTimerPCSoftwareApplication
 			intArrayRowCounter = 2;
 			for (int intCurrentColumnReadData = 0; intCurrentColumnReadData <= this.ConfigurationDataGridView.Columns.Count - 1; intCurrentColumnReadData++)
 			{
-				DataGridViewButtonCell currentColumnCellsForRowReadData = new DataGridViewButtonCell();
-				currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
+				DataGridViewButtonCell currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
 				if (currentColumnCellsForRowReadData.Style.BackColor == Color.Green)
 				{
 					this.byteStatusArray[intArraySubRowCounter] = 1;
@@ -94,8 +91,7 @@ namespace PowerTimerPCSoftwareApplication
 			intArrayRowCounter = 3;
 			for (int intCurrentColumnReadData = 0; intCurrentColumnReadData <= this.ConfigurationDataGridView.Columns.Count - 1; intCurrentColumnReadData++)
 			{
-				DataGridViewButtonCell currentColumnCellsForRowReadData = new DataGridViewButtonCell();
-				currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
+				DataGridViewButtonCell currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
 				if (currentColumnCellsForRowReadData.Style.BackColor == Color.Green)
 				{
 					this.byteStatusArray[intArraySubRowCounter] = 1;
@@ -113,8 +109,7 @@ namespace PowerTimerPCSoftwareApplication
 			intArrayRowCounter = 4;
 			for (int intCurrentColumnReadData = 0; intCurrentColumnReadData <= this.ConfigurationDataGridView.Columns.Count - 1; intCurrentColumnReadData++)
 			{
-				DataGridViewButtonCell currentColumnCellsForRowReadData = new DataGridViewButtonCell();
-				currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
+				DataGridViewButtonCell currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
 				if (currentColumnCellsForRowReadData.Style.BackColor == Color.Green)
 				{
 					this.byteStatusArray[intArraySubRowCounter] = 1;
@@ -132,8 +127,7 @@ namespace PowerTimerPCSoftwareApplication
 			intArrayRowCounter = 5;
 			for (int intCurrentColumnReadData = 0; intCurrentColumnReadData <= this.ConfigurationDataGridView.Columns.Count - 1; intCurrentColumnReadData++)
 			{
-				DataGridViewButtonCell currentColumnCellsForRowReadData = new DataGridViewButtonCell();
-				currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
+				DataGridViewButtonCell currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
 				if (currentColumnCellsForRowReadData.Style.BackColor == Color.Green)
 				{
 					this.byteStatusArray[intArraySubRowCounter] = 1;
@@ -151,8 +145,7 @@ namespace PowerTimerPCSoftwareApplication
 			intArrayRowCounter = 6;
 			for (int intCurrentColumnReadData = 0; intCurrentColumnReadData <= this.ConfigurationDataGridView.Columns.Count - 1; intCurrentColumnReadData++)
 			{
-				DataGridViewButtonCell currentColumnCellsForRowReadData = new DataGridViewButtonCell();
-				currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
+				DataGridViewButtonCell currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
 				if (currentColumnCellsForRowReadData.Style.BackColor == Color.Green)
 				{
 					this.byteStatusArray[intArraySubRowCounter] = 1;
@@ -228,8 +221,7 @@ namespace PowerTimerPCSoftwareApplication
 				}
 				for (int intCurrentColumnReadData = 0; intCurrentColumnReadData <= this.ConfigurationDataGridView.Columns.Count - 1; intCurrentColumnReadData++)
 				{
-					DataGridViewButtonCell currentCellReadData = new DataGridViewButtonCell();
-					currentCellReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
+					DataGridViewButtonCell currentCellReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
 					// Both BackColor and SelectionBackColor are set so a selected cell also shows
 					// red. The Send handler reads only BackColor to decide on or off.
 					ConfigurationDataGridView[intArrayColumnCounter, intArrayRowCounter].Style.BackColor = Color.Red;
@@ -244,8 +236,7 @@ namespace PowerTimerPCSoftwareApplication
 				intArrayRowCounter = 1;
 				for (int intCurrentColumnReadData = 0; intCurrentColumnReadData <= this.ConfigurationDataGridView.Columns.Count - 1; intCurrentColumnReadData++)
 				{
-					DataGridViewButtonCell currentColumnCellsForRowReadData = new DataGridViewButtonCell();
-					currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
+					DataGridViewButtonCell currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
 					ConfigurationDataGridView[intArrayColumnCounter, intArrayRowCounter].Style.BackColor = Color.Red;
 					ConfigurationDataGridView[intArrayColumnCounter, intArrayRowCounter].Style.SelectionBackColor = Color.Red;
 					ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -256,8 +247,7 @@ namespace PowerTimerPCSoftwareApplication
 				intArrayRowCounter = 2;
 				for (int intCurrentColumnReadData = 0; intCurrentColumnReadData <= this.ConfigurationDataGridView.Columns.Count - 1; intCurrentColumnReadData++)
 				{
-					DataGridViewButtonCell currentCellReadData = new DataGridViewButtonCell();
-					currentCellReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
+					DataGridViewButtonCell currentCellReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
 					ConfigurationDataGridView[intArrayColumnCounter, intArrayRowCounter].Style.BackColor = Color.Red;
 					ConfigurationDataGridView[intArrayColumnCounter, intArrayRowCounter].Style.SelectionBackColor = Color.Red;
 					ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -268,8 +258,7 @@ namespace PowerTimerPCSoftwareApplication
 				intArrayRowCounter = 3;
 				for (int intCurrentColumnReadData = 0; intCurrentColumnReadData <= this.ConfigurationDataGridView.Columns.Count - 1; intCurrentColumnReadData++)
 				{
-					DataGridViewButtonCell currentColumnCellsForRowReadData = new DataGridViewButtonCell();
-					currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
+					DataGridViewButtonCell currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
 					ConfigurationDataGridView[intArrayColumnCounter, intArrayRowCounter].Style.BackColor = Color.Red;
 					ConfigurationDataGridView[intArrayColumnCounter, intArrayRowCounter].Style.SelectionBackColor = Color.Red;
 					ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -280,8 +269,7 @@ namespace PowerTimerPCSoftwareApplication
 				intArrayRowCounter = 4;
 				for (int intCurrentColumnReadData = 0; intCurrentColumnReadData <= this.ConfigurationDataGridView.Columns.Count - 1; intCurrentColumnReadData++)
 				{
-					DataGridViewButtonCell currentCellReadData = new DataGridViewButtonCell();
-					currentCellReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
+					DataGridViewButtonCell currentCellReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
 					ConfigurationDataGridView[intArrayColumnCounter, intArrayRowCounter].Style.BackColor = Color.Red;
 					ConfigurationDataGridView[intArrayColumnCounter, intArrayRowCounter].Style.SelectionBackColor = Color.Red;
 					ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -292,8 +280,7 @@ namespace PowerTimerPCSoftwareApplication
 				intArrayRowCounter = 5;
 				for (int intCurrentColumnReadData = 0; intCurrentColumnReadData <= this.ConfigurationDataGridView.Columns.Count - 1; intCurrentColumnReadData++)
 				{
-					DataGridViewButtonCell currentCellReadData = new DataGridViewButtonCell();
-					currentCellReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
+					DataGridViewButtonCell currentCellReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
 					ConfigurationDataGridView[intArrayColumnCounter, intArrayRowCounter].Style.BackColor = Color.Red;
 					ConfigurationDataGridView[intArrayColumnCounter, intArrayRowCounter].Style.SelectionBackColor = Color.Red;
 					ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -304,8 +291,7 @@ namespace PowerTimerPCSoftwareApplication
 				intArrayRowCounter = 6;
 				for (int intCurrentColumnReadData = 0; intCurrentColumnReadData <= this.ConfigurationDataGridView.Columns.Count - 1; intCurrentColumnReadData++)
 				{
-					DataGridViewButtonCell currentColumnCellsForRowReadData = new DataGridViewButtonCell();
-					currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
+					DataGridViewButtonCell currentColumnCellsForRowReadData = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[intArrayRowCounter].Cells[intArrayColumnCounter];
 					ConfigurationDataGridView[intArrayColumnCounter, intArrayRowCounter].Style.BackColor = Color.Red;
 					ConfigurationDataGridView[intArrayColumnCounter, intArrayRowCounter].Style.SelectionBackColor = Color.Red;
 					ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;

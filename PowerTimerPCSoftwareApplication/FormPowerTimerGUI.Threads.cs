@@ -401,12 +401,11 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 0;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
                         // The cast throws InvalidCastException unless every cell in the target
                         // column is a DataGridViewButtonCell. Reading Rows[row].Cells[column]
                         // throws ArgumentOutOfRangeException if the grid has fewer than column + 1
                         // columns. Either exception stops the colouring partway down the column.
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         // The grid indexer takes the column first and the row second, the reverse
                         // of Rows[row].Cells[column] above. Swapping them would colour a row
                         // instead of a column, or fail once row passes the column count.
@@ -432,8 +431,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 1;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -448,8 +446,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 2;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -462,8 +459,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 3;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -476,8 +472,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 4;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -490,8 +485,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 5;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -504,8 +498,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 6;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -519,8 +512,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 7;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -533,8 +525,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 8;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -547,8 +538,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 9;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -561,8 +551,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 10;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -575,8 +564,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 11;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -590,8 +578,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 12;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -604,8 +591,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 13;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -618,8 +604,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 14;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -632,8 +617,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 15;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -646,8 +630,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 16;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -660,8 +643,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 17;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -674,8 +656,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 18;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -688,8 +669,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 19;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -702,8 +682,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 20;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -716,8 +695,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 21;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -730,8 +708,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 22;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Raised;
@@ -746,8 +723,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 23;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Green;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Green;
                         // This is the last grid-wide border assignment on the checked path. After
@@ -771,10 +747,9 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 0;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
                         // The same precondition applies here: every cell in the column must be a
                         // DataGridViewButtonCell, or the cast throws before this row is coloured.
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         // Column first, row second, matching the checked branch so both paths
                         // colour the same cells.
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
@@ -796,8 +771,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 1;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -812,8 +786,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 2;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -826,8 +799,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 3;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -840,8 +812,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 4;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -854,8 +825,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 5;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -868,8 +838,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 6;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -882,8 +851,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 7;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -896,8 +864,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 8;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -910,8 +877,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 9;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -924,8 +890,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 10;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -938,8 +903,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 11;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -953,8 +917,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 12;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -967,8 +930,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 13;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -981,8 +943,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 14;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -995,8 +956,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 15;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -1009,8 +969,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 16;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -1023,8 +982,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 17;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -1037,8 +995,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 18;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -1051,8 +1008,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 19;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -1065,8 +1021,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 20;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -1079,8 +1034,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 21;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -1093,8 +1047,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 22;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         ConfigurationDataGridView.CellBorderStyle = DataGridViewCellBorderStyle.Sunken;
@@ -1109,8 +1062,7 @@ namespace PowerTimerPCSoftwareApplication
                     for (Int32 trav = 0; trav < ConfigurationDataGridView.Rows.Count; trav++)
                     {
                         column = 23;
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                        cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
+                        DataGridViewButtonCell cell = (DataGridViewButtonCell)ConfigurationDataGridView.Rows[row].Cells[column];
                         ConfigurationDataGridView[column, row].Style.BackColor = Color.Red;
                         ConfigurationDataGridView[column, row].Style.SelectionBackColor = Color.Red;
                         // This is the last grid-wide border assignment on the unchecked path.

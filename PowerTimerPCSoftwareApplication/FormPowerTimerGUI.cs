@@ -53,10 +53,9 @@ namespace PowerTimerPCSoftwareApplication
 
            for (int ColumnCount = 0; ColumnCount < ConfigurationDataGridView.Columns.Count; ColumnCount++)
            {
-               DataGridViewButtonCell SetButtonColor = new DataGridViewButtonCell();
                // The cast requires every column of the grid to be a button column. Any other
                // column type throws InvalidCastException here.
-               SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
+               DataGridViewButtonCell SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
                SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                // BackColor is the colour that CellContentClick later reads to decide the toggle,
                // so every slot must start at exactly Color.Red.
@@ -75,8 +74,7 @@ namespace PowerTimerPCSoftwareApplication
 
            for (int ColumnCount = 0; ColumnCount < ConfigurationDataGridView.Columns.Count; ColumnCount++)
            {
-               DataGridViewButtonCell SetButtonColor = new DataGridViewButtonCell();
-               SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
+               DataGridViewButtonCell SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
                SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                ConfigurationDataGridView[Column, Row].Style.BackColor = Color.Red;
                ConfigurationDataGridView[Column, Row].Style.SelectionBackColor = Color.Red;
@@ -89,8 +87,7 @@ namespace PowerTimerPCSoftwareApplication
 
            for (int ColumnCount = 0; ColumnCount < ConfigurationDataGridView.Columns.Count; ColumnCount++)
            {
-               DataGridViewButtonCell SetButtonColor = new DataGridViewButtonCell();
-               SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
+               DataGridViewButtonCell SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
                SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                ConfigurationDataGridView[Column, Row].Style.BackColor = Color.Red;
                ConfigurationDataGridView[Column, Row].Style.SelectionBackColor = Color.Red;
@@ -103,8 +100,7 @@ namespace PowerTimerPCSoftwareApplication
 
            for (int ColumnCount = 0; ColumnCount < ConfigurationDataGridView.Columns.Count; ColumnCount++)
            {
-               DataGridViewButtonCell SetButtonColor = new DataGridViewButtonCell();
-               SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
+               DataGridViewButtonCell SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
                SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                ConfigurationDataGridView[Column, Row].Style.BackColor = Color.Red;
                ConfigurationDataGridView[Column, Row].Style.SelectionBackColor = Color.Red;
@@ -117,8 +113,7 @@ namespace PowerTimerPCSoftwareApplication
 
            for (int ColumnCount = 0; ColumnCount < ConfigurationDataGridView.Columns.Count; ColumnCount++)
            {
-               DataGridViewButtonCell SetButtonColor = new DataGridViewButtonCell();
-               SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
+               DataGridViewButtonCell SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
                SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                ConfigurationDataGridView[Column, Row].Style.BackColor = Color.Red;
                ConfigurationDataGridView[Column, Row].Style.SelectionBackColor = Color.Red;
@@ -131,8 +126,7 @@ namespace PowerTimerPCSoftwareApplication
 
            for (int ColumnCount = 0; ColumnCount < ConfigurationDataGridView.Columns.Count; ColumnCount++)
            {
-               DataGridViewButtonCell SetButtonColor = new DataGridViewButtonCell();
-               SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
+               DataGridViewButtonCell SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
                SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                ConfigurationDataGridView[Column, Row].Style.BackColor = Color.Red;
                ConfigurationDataGridView[Column, Row].Style.SelectionBackColor = Color.Red;
@@ -145,8 +139,7 @@ namespace PowerTimerPCSoftwareApplication
 
            for (int ColumnCount = 0; ColumnCount < ConfigurationDataGridView.Columns.Count; ColumnCount++)
            {
-               DataGridViewButtonCell SetButtonColor = new DataGridViewButtonCell();
-               SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
+               DataGridViewButtonCell SetButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[Row]).Cells[Column]);
                SetButtonColor.FlatStyle = System.Windows.Forms.FlatStyle.Flat; ;
                ConfigurationDataGridView[Column, Row].Style.BackColor = Color.Red;
                ConfigurationDataGridView[Column, Row].Style.SelectionBackColor = Color.Red;
@@ -264,9 +257,8 @@ namespace PowerTimerPCSoftwareApplication
             }
 
             /* toggle the clicked button cell between red and green */
-            DataGridViewButtonCell ObtainButtonColor = new DataGridViewButtonCell();
             // Same cast as in setup, so the clicked column must be a button column.
-            ObtainButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[e.RowIndex]).Cells[e.ColumnIndex]);
+            DataGridViewButtonCell ObtainButtonColor = (DataGridViewButtonCell)((ConfigurationDataGridView.Rows[e.RowIndex]).Cells[e.ColumnIndex]);
 
             // Only an exact red counts as "off". Any other back colour, not just green, falls to
             // the else branch and becomes red.
