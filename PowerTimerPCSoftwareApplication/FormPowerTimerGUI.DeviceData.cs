@@ -30,7 +30,7 @@ namespace PowerTimerPCSoftwareApplication
             // with STX at index 0.
             if (byteReceiveBuffer[1] == 0x85) // Default programs settings request
             {
-                for (i = 0; i < 324; ++i)
+                for (i = 0; i < intRequestReplyLength; ++i)
                 {
                     // Find number of STX
                     if (byteReceiveBuffer[i] == 0x82)
@@ -70,7 +70,7 @@ namespace PowerTimerPCSoftwareApplication
             {
                 // The status path does not count frames. It only needs at least one correctly
                 // sized frame and balanced STX/ETX counts.
-                for (i = 0; i < 324; ++i)
+                for (i = 0; i < intRequestReplyLength; ++i)
                 {
                     // Find number of STX
                     if (byteReceiveBuffer[i] == 0x82)
