@@ -365,10 +365,6 @@ namespace PowerTimerPCSoftwareApplication
         public delegate void NAHandler(int intProgressValue, string strNetworkAvailable);
         #endregion
 
-        #region engine drop-down
-
-        #endregion
-
         #region configuration data grid view
         /// <summary>
         /// Runs before the list commits the new check state, so e.NewValue is the state about to

@@ -7,7 +7,7 @@ using Xunit;
 namespace PowerTimer.Tests
 {
     /// <summary>
-    /// Jobs 1 and 2: the uninstaller and the driver pre-installer, started as the README starts them.
+    /// The uninstaller and the driver pre-installer, started as the README starts them.
     /// </summary>
     public class ConsoleProgramTests
     {

@@ -13,7 +13,7 @@ using static PowerTimer.Tests.TestSupport;
 namespace PowerTimer.Tests
 {
     /// <summary>
-    /// Jobs 3 to 14 through the form's own handlers and worker threads.
+    /// The PC application through the form's own handlers and worker threads.
     /// </summary>
     public class FormTests
     {
@@ -33,7 +33,7 @@ namespace PowerTimer.Tests
         }
 
         /// <summary>
-        /// Job 4 as the first activation starts it: Timer2, thread 1, then the UI thread shows the data.
+        /// The connection as the first activation starts it: Timer2, thread 1, then the UI thread shows the data.
         /// </summary>
         static FormPowerTimerGUI ConnectedForm()
         {
